@@ -11,7 +11,7 @@ namespace netRadio
 {
     public partial class Form1 : Form
     {
-        private List<Program> _program_list;
+        private List<NHK.Program> _program_list;
 
         private Dictionary<string, Table_Preference> _preference_dic;
         private Table_Preference _NHK_Area;
@@ -102,6 +102,7 @@ namespace netRadio
         public void redraw()
         {
             //放送エリアの表示も更新する。
+            _NHK_Area = handle.get_Table_Preference_Dic()[constants.preference_key_NHK_Area];
             this.set_listView_service(false, null);
         }
         /// <summary>
@@ -118,7 +119,9 @@ namespace netRadio
             lv.Items.Clear();
             foreach (Table_Broadcast t in l_broadcast)
             {
-                Service serv = t.serv_info;
+                Table_Service serv = t.serv_info;
+                // A station deleted in maintenance leaves its row here with no service; it is left out.
+                if (serv == null) continue;
                 ListViewItem lvi = new ListViewItem(new String[] {
                     serv.name, serv.code, serv.type.ToString() });
                 // Matching is on serv.code, the same key a saved condition stores for channels.
@@ -305,7 +308,7 @@ namespace netRadio
             ListViewItem lvi;
             int i = 0;
             string time = null;
-            foreach (Program p in _program_list)
+            foreach (NHK.Program p in _program_list)
             {
                 // Under a Japanese culture, this produces text such as "03月05日(火)  21時00分  ～
                 // 22時00分". Only the start carries a date, so a program that crosses midnight shows

@@ -58,6 +58,39 @@ namespace netRadio.view
 	}
 
 	/// <summary>
+	/// Colour settings held as plain ARGB fields so that they can be stored in the registry and
+	/// rebuilt into a Color.
+	/// </summary>
+	public class color_parameter
+	{
+		public int alpha;
+
+		public int red;
+
+		public int green;
+
+		public int blue;
+
+		public color_parameter(int a, int r, int g, int b)
+		{
+			alpha = a;
+			red = r;
+			green = g;
+			blue = b;
+		}
+
+		public System.Drawing.Color get_Color()
+		{
+			return System.Drawing.Color.FromArgb(alpha, red, green, blue);
+		}
+
+		public color_parameter duplicate()
+		{
+			return new color_parameter(alpha, red, green, blue);
+		}
+	}
+
+	/// <summary>
 	/// Drawing settings shared by the whole process. The prm_ fields are the live values; the
 	/// default_ fields are only copied, never edited, so reset_value can restore them.
 	/// </summary>
@@ -413,7 +446,7 @@ namespace netRadio.view
 			int cnt = 0;
 			// The column order must match draw_channel_dir and draw_date_dir, because both walk
 			// the same dictionaries' Keys in enumeration order to pick the column index.
-			if (_column_type == Form_TableFormat.horizontal_type.CHANNEL_MODE)
+			if (_column_type == Form_TableFormat.horizontal_type.channel)
 			{
 				foreach (string code in netRadio.NHK.ListAPI._service_on_program.Keys)
 				{
@@ -489,7 +522,7 @@ namespace netRadio.view
 		//番組を描画
 		void draw_program()
 		{
-			if (_column_type == Form_TableFormat.horizontal_type.CHANNEL_MODE)
+			if (_column_type == Form_TableFormat.horizontal_type.channel)
 				draw_channel_dir();
 			else
 				draw_date_dir();
