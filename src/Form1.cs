@@ -399,6 +399,9 @@ namespace netRadio
         /// </summary>
         private void listView_Alarm_Resize()
         {
+            // A Resize before any ResizeBegin (autoscaling while the form is built) has no sizes
+            // to measure from; the panel keeps its own.
+            if (_form_size_org.IsEmpty) return;
             Size form_size = this.Size;
 
             // フォームの変更サイズを求める。

@@ -274,20 +274,10 @@ namespace netRadio
 
         private void panel_body_Scroll(object sender, ScrollEventArgs e)
         {
-            int value;
-
-            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
-            {
-                // AutoScrollPosition is negative once scrolled, so it is negated. Scrolled down
-                // 120 px gives Y = -120, stored as 120.
-                value = -panel_body.AutoScrollPosition.Y;
-                this._scroll_point = new Point(this._scroll_point.X, value);
-            }
-            else if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
-            {
-                value = -panel_body.AutoScrollPosition.X;
-                this._scroll_point = new Point(value, this._scroll_point.Y);
-            }
+            // AutoScrollPosition is negative once scrolled, so it is negated. Scrolled down
+            // 120 px gives Y = -120, stored as 120. Both axes are read whichever bar moved: Mono
+            // reports the vertical bar's events as HorizontalScroll.
+            this._scroll_point = new Point(-panel_body.AutoScrollPosition.X, -panel_body.AutoScrollPosition.Y);
             //再描画
             this.draw(_scroll_point);
         }
@@ -326,6 +316,9 @@ namespace netRadio
 
         private void exec_Resize()
         {
+            // A Resize before any ResizeBegin (autoscaling while the form is built) has no sizes
+            // to measure from; the panel keeps its own.
+            if (this._form_size_org.IsEmpty) return;
 
             //サイズ（幅、高さ）を修正
             Size changed_form_size = this.Size;
