@@ -49,22 +49,9 @@ namespace netRadio
             cmp.GridLines = true;
             cmp.View = View.Details;
 
-            ColumnHeader colN = new ColumnHeader();
-            colN.Text = "チャネル";
-            colN.Width = 180;
-            colN.TextAlign = HorizontalAlignment.Center;
-
-            ColumnHeader colCode = new ColumnHeader();
-            colCode.Text = "コード";
-            colCode.Width = 100;
-            colCode.TextAlign = HorizontalAlignment.Center;
-
-            ColumnHeader colType = new ColumnHeader();
-            colType.Text = "種別";
-            colType.Width = 80;
-            colType.TextAlign = HorizontalAlignment.Center;
-
-            cmp.Columns.AddRange(new ColumnHeader[] { colN, colCode, colType });
+            cmp.Columns.Add("チャネル", 180, HorizontalAlignment.Center);
+            cmp.Columns.Add("コード", 100, HorizontalAlignment.Center);
+            cmp.Columns.Add("種別", 80, HorizontalAlignment.Center);
         }
 
         /// <summary>
