@@ -96,7 +96,6 @@ namespace netRadio
             this.button_close.TabIndex = 3;
             this.button_close.Text = "閉じる";
             this.button_close.UseVisualStyleBackColor = true;
-            this.button_close.Click += new System.EventHandler(this.button_close_Click);
             // 
             // label_area
             // 

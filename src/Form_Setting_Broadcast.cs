@@ -101,11 +101,6 @@ namespace netRadio
             }
         }
 
-        private void button_close_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
         private void Form_Setting_Broadcast_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Clears the parent's reference so that 設定 opens this form again.
