@@ -38,6 +38,26 @@ namespace netRadio.Tests
         }
 
         [Fact]
+        public void A_Radiko_station_the_server_cannot_serve_shows_an_error_and_the_search_goes_on()
+        {
+            Form1 form = UI.start();
+            UI.when_shown(settings =>
+            {
+                UI.find<ListView>(settings, "listView_service").Items.Cast<ListViewItem>().First(i => i.Text == "ラジオNIKKEI第2").Checked = true;
+                UI.click(settings, "button_save");
+            });
+            UI.click(form, "button_broadcast");
+            UI.check(form, "listView_service", "朝日放送(ABC)", "ラジオNIKKEI第2");
+            Func<string> box = UI.close_message_box();
+            UI.click(form, "button_search");
+
+            Assert.Equal("エラー", box());
+            Assert.Equal(14, UI.column(form, "listView_program", 0).Count(c => c == "朝日放送(ABC)"));
+            Assert.True(form.Visible);
+            form.Close();
+        }
+
+        [Fact]
         public void Search_with_no_channel_shows_an_error_and_sends_no_request()
         {
             Form1 form = UI.start();

@@ -210,8 +210,8 @@ namespace netRadio.radiko
 			//番組情報の逆シリアライザ
 			XmlSerializer morningSerial = new XmlSerializer(typeof(XML.radiko_model));
 			string xmlstring = get_programXML(service.code);
-			// An empty string from a failed download reaches the deserializer, which throws on
-			// empty input.
+			// A failed download gives "", which adds nothing for this station.
+			if (xmlstring.Equals("")) return;
 			System.IO.MemoryStream mstream = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlstring));
 
 			XML.radiko_model mmm = (XML.radiko_model)morningSerial.Deserialize(mstream);
