@@ -43,11 +43,11 @@ namespace netRadio.Tests
             Form1 form = UI.start();
             UI.when_shown(settings =>
             {
-                UI.find<ListView>(settings, "listView_service").Items.Cast<ListViewItem>().First(i => i.Text == "ラジオNIKKEI第2").Checked = true;
+                UI.check(settings, "listView_service", "朝日放送(ABC)", "ラジオNIKKEI第2");
                 UI.click(settings, "button_save");
             });
             UI.click(form, "button_broadcast");
-            UI.check(form, "listView_service", "朝日放送(ABC)", "ラジオNIKKEI第2");
+            UI.click(form, "button_service_all");
             Func<string> box = UI.close_message_box();
             UI.click(form, "button_search");
 
