@@ -43,6 +43,8 @@ namespace netRadio
         private void Form1_Load(object sender, EventArgs e)
         {
             initialize();
+            // A maximize raises Resize with no ResizeBegin before it: it is measured from here.
+            Form1_ResizeBegin(sender, e);
         }
 
         /// <summary>
@@ -367,8 +369,8 @@ namespace netRadio
         /// <param name="e">イベントハンドラ引数です。</param>
         private void Form1_ResizeBegin(object sender, EventArgs e)
         {
-            // The form and result-panel sizes are captured when a drag starts. Every later resize
-            // is measured as a difference from these values.
+            // The form and result-panel sizes are captured at Load and when a drag starts. Every
+            // later resize is measured as a difference from these values.
             _form_size_org = this.Size;
             _list_size_org = this.panel_result.Size;
             _list_size_minimum = this.panel_result.MinimumSize;
@@ -399,8 +401,8 @@ namespace netRadio
         /// </summary>
         private void listView_Alarm_Resize()
         {
-            // A Resize before any ResizeBegin (autoscaling while the form is built) has no sizes
-            // to measure from; the panel keeps its own.
+            // A Resize before Load (autoscaling while the form is built) has no sizes to measure
+            // from; the panel keeps its own.
             if (_form_size_org.IsEmpty) return;
             Size form_size = this.Size;
 

@@ -39,6 +39,7 @@ namespace netRadio
             catch (WebException ex)
             {
                 LoggerClass.NLogInfo("add_info failed:", ex.Message);
+                if (ex.Response != null) ex.Response.Close();
             }
 
             List<string> lines = new List<string>();

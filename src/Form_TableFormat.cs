@@ -59,6 +59,8 @@ namespace netRadio
         private void Form_TableFormat_Load(object sender, EventArgs e)
         {
             initialize();
+            // A maximize raises Resize with no ResizeBegin before it: it is measured from here.
+            Form_TableFormat_ResizeBegin(sender, e);
         }
 
         /// <summary>
@@ -82,7 +84,12 @@ namespace netRadio
                 comboBox_user_select.Visible = false;
                 label_user_select.Visible = false;
 
-                _horizontal_type = horizontal_type.date;
+                // Several channels share their one date: one column a channel for that date.
+                _horizontal_type = ListAPI._service_on_program.Count > 1 ? horizontal_type.channel : horizontal_type.date;
+                foreach (DateTime date in ListAPI._date_on_program.Keys)
+                {
+                    _datetime_draw_target = date;
+                }
 
                 // 1件しかない
                 foreach (string code in ListAPI._service_on_program.Keys)
@@ -316,8 +323,8 @@ namespace netRadio
 
         private void exec_Resize()
         {
-            // A Resize before any ResizeBegin (autoscaling while the form is built) has no sizes
-            // to measure from; the panel keeps its own.
+            // A Resize before Load (autoscaling while the form is built) has no sizes to measure
+            // from; the panel keeps its own.
             if (this._form_size_org.IsEmpty) return;
 
             //サイズ（幅、高さ）を修正

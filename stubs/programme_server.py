@@ -22,15 +22,22 @@ def at(day, hhmm):
     return datetime.datetime.combine(day, datetime.time(*map(int, hhmm.split(':'))))
 
 
+def span(day, p):
+    """Start and end of p on that day; an end not after the start falls on the next day."""
+    ft, to = at(day, p['start']), at(day, p['end'])
+    return ft, to if to > ft else to + datetime.timedelta(days=1)
+
+
 def nhk_programmes(area, code, day):
     """The service's programmes on that day, in the API's JSON form; index i gives the id."""
     service = DATA['nhk'][code]
     result = []
     for i, p in enumerate(service['programs']):
+        ft, to = span(day, p)
         result.append({
             'id': day.strftime('%Y%m%d') + '%03d' % i,
-            'start_time': at(day, p['start']).strftime('%Y-%m-%dT%H:%M:%S+09:00'),
-            'end_time': at(day, p['end']).strftime('%Y-%m-%dT%H:%M:%S+09:00'),
+            'start_time': ft.strftime('%Y-%m-%dT%H:%M:%S+09:00'),
+            'end_time': to.strftime('%Y-%m-%dT%H:%M:%S+09:00'),
             'area': {'id': area, 'name': DATA['areas'][area]},
             'service': {'id': code, 'name': service['name']},
             'title': p['title'],
@@ -78,7 +85,7 @@ def radiko(station_id):
         progs = ET.SubElement(scd, 'progs')
         ET.SubElement(progs, 'date').text = day.strftime('%Y%m%d')
         for p in station['programs']:
-            ft, to = at(day, p['start']), at(day, p['end'])
+            ft, to = span(day, p)
             prog = ET.SubElement(progs, 'prog', ft=ft.strftime('%Y%m%d%H%M%S'), to=to.strftime('%Y%m%d%H%M%S'),
                                  ftl=ft.strftime('%H%M'), tol=to.strftime('%H%M'), dur=str(int((to - ft).total_seconds())))
             for key in ('title', 'sub_title', 'pfm', 'info', 'url'):

@@ -21,6 +21,12 @@ namespace netRadio.Tests
             Assert.Empty(UI.column(form, "listView_queryCondition", 0));
             Assert.Equal(87, handle.get_Table_Service_List().Count);
             Assert.Equal("大阪", handle.get_Table_Preference_Dic()[constants.preference_key_NHK_Area].value);
+
+            // Made taller with no ResizeBegin before it, as a maximize is, the results take the height.
+            Panel results = UI.find<Panel>(form, "panel_result");
+            int panel = results.Height;
+            form.Height += 100;
+            Assert.Equal(panel + 100, results.Height);
             form.Close();
 
             // A second start on the same database seeds nothing again.

@@ -27,20 +27,28 @@ namespace netRadio.Tests
         public void Table_draws_channels_or_dates_and_opens_the_detail()
         {
             Form1 form = UI.start();
-            UI.check(form, "listView_service", "ＮＨＫ総合", "朝日放送(ABC)");
+            UI.check(form, "listView_service", "ＮＨＫ総合", "朝日放送(ABC)", "毎日放送(MBS)");
             UI.click(form, "button_search");
             UI.click(form, "button_TableFormat");
             Form_TableFormat table = form._Form_TableFormat;
 
-            // One column a channel, for the first date in the select box.
+            // One column a channel, for the first date in the select box; a programme running
+            // past midnight fills its day to the bottom.
             Assert.True(UI.find<Button>(table, "button_change").Visible);
             Assert.Equal("ニュース７", at(table, 0, 19, 15).title);
             Assert.Equal("ABCアフタヌーン", at(table, 1, 14, 0).title);
+            Assert.Equal("ヤングタウン", at(table, 2, 23, 30).title);
             Assert.Null(at(table, 0, 3, 0));
+
+            // Made taller and wider with no ResizeBegin before it, as a maximize is, the table
+            // area takes the added size.
+            Panel body = UI.find<Panel>(table, "panel_body");
+            Size size = body.Size;
+            table.Size += new Size(100, 100);
+            Assert.Equal(size + new Size(100, 100), body.Size);
 
             // Scrolled, the channel row and the hour column are drawn where the view now starts
             // (the event as Mono raises it for the vertical bar).
-            Panel body = UI.find<Panel>(table, "panel_body");
             body.AutoScrollPosition = new Point(300, 3000);
             UI.invoke(table, "panel_body_Scroll", body, new ScrollEventArgs(ScrollEventType.EndScroll, 3000, ScrollOrientation.HorizontalScroll));
             Bitmap image = ((view.TableFormat)UI.field(table, "_TableFormat"))._myBitmap;
@@ -69,6 +77,15 @@ namespace netRadio.Tests
             Assert.False(UI.find<Button>(table, "button_change").Visible);
             Assert.Equal("きょうの料理", at(table, 1, 21, 10).title);
             Assert.Null(at(table, 0, 19, 15));
+
+            // Several channels with one date (tomorrow's lists not fetched): one column a channel.
+            UI.check(form, "listView_service", "ＮＨＫ総合", "ＮＨＫＥテレ");
+            UI.click(form, "button_search");
+            NHK.ListAPI._date_on_program.Remove(DateTime.Today.AddDays(1));
+            UI.click(form, "button_TableFormat");
+            Assert.False(UI.find<Button>(table, "button_change").Visible);
+            Assert.Equal("ニュース７", at(table, 0, 19, 15).title);
+            Assert.Equal("きょうの料理", at(table, 1, 21, 10).title);
 
             table.Close();
             Assert.Null(form._Form_TableFormat);

@@ -454,6 +454,14 @@ namespace netRadio.NHK
                     msg += " リクエスト=" + req.ToString();
                 }
                 MessageBox.Show(msg, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // An error status comes with its own response, which holds the connection.
+                if( e.Response != null ){
+                    e.Response.Close();
+                }
+            }finally{
+                if( res != null ){
+                    res.Close();
+                }
             }
             return responseText;
         }
@@ -473,6 +481,7 @@ namespace netRadio.NHK
 	        // There is no catch here, so a WebException propagates to the caller of add_info. The
 	        // empty-string check there only covers an empty response body.
 	        HttpWebResponse response = (HttpWebResponse)WebRequest.Create(access_url).GetResponse();
+	        using (response){
 		
 		    Stream objStreamReceive=response.GetResponseStream();
 		    StreamReader objStreamReader = new StreamReader(objStreamReceive);
@@ -484,6 +493,7 @@ namespace netRadio.NHK
 		    response.Close();
 		
 		    return responseText;
+	        }
         }
     }
 }

@@ -255,8 +255,7 @@ namespace netRadio.radiko
 
 		/// <summary>
 		/// On a WebException an error box is shown and an empty string is returned. Other
-		/// exceptions are not caught. The reader and response are not closed when an exception is
-		/// thrown.
+		/// exceptions are not caught.
 		/// </summary>
 		static string access_server(string url)
 		{
@@ -278,7 +277,7 @@ namespace netRadio.radiko
 				resStream.Close();
 				wres.Close();
 			}
-			catch (System.Net.WebException)
+			catch (System.Net.WebException e)
 			{
 				string ss = "access_server: System.Net.WebException error !!!";
 
@@ -295,6 +294,18 @@ namespace netRadio.radiko
 
 				MessageBox.Show(ss, "エラー",
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
+				// An error status comes with its own response, which holds the connection.
+				if (e.Response != null)
+				{
+					e.Response.Close();
+				}
+			}
+			finally
+			{
+				if (wres != null)
+				{
+					wres.Close();
+				}
 			}
 			return content;
 		}

@@ -173,6 +173,7 @@ namespace netRadio.view
 			prm_line_color.blue = int.Parse(regkey.GetValue("line_color.blue", default_line_color.blue).ToString());
 
 			prm_line_width = float.Parse(regkey.GetValue("line_width", default_line_width).ToString());
+			regkey.Close();
 		}
 
 		/// <summary>
@@ -227,6 +228,7 @@ namespace netRadio.view
 			regkey.SetValue("line_color.blue", prm_line_color.blue);
 
 			regkey.SetValue("line_width", prm_line_width);
+			regkey.Close();
 		}
 
 		//番組フォント
@@ -578,12 +580,9 @@ namespace netRadio.view
 			toX = fromX + _span_for_column;
 			System.DateTime start = prm.get_start_DateTime();
 			System.DateTime end = prm.get_end_DateTime();
-			// Only hour and minute are used, so a programme that ends after midnight gets a toY
-			// smaller than fromY, and its rectangle has a negative height.
 			float fromY = get_Y_from_Time(start.Hour, start.Minute);
-			// An end of exactly midnight maps to hour 0, which is the top of the grid rather than
-			// the bottom.
-			float toY = get_Y_from_Time(end.Hour, end.Minute);
+			// A programme that ends at or after midnight is drawn to the bottom of its start day.
+			float toY = end.Date > start.Date ? get_Y_from_Time(24, 0) : get_Y_from_Time(end.Hour, end.Minute);
 			System.Drawing.RectangleF rectF = new System.Drawing.RectangleF(fromX, fromY, (toX - fromX), (toY - fromY));
 
 			//塗りつぶし
