@@ -208,18 +208,18 @@ namespace netRadio.radiko
 		public static void get_program(netRadio.NHK.Service service, List<netRadio.NHK.Program> plist)
 		{
 			//番組情報の逆シリアライザ
-			XmlSerializer morningSerial = new XmlSerializer(typeof(XML.radiko_model));
+			XmlSerializer serializer = new XmlSerializer(typeof(XML.radiko_model));
 			string xmlstring = get_programXML(service.code);
 			// A failed download gives "", which adds nothing for this station.
 			if (xmlstring.Equals("")) return;
 			System.IO.MemoryStream mstream = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlstring));
 
-			XML.radiko_model mmm = (XML.radiko_model)morningSerial.Deserialize(mstream);
+			XML.radiko_model model = (XML.radiko_model)serializer.Deserialize(mstream);
 
 			DateTime date;
 			// Only the first station, the first scd and all of its progs are read; the response is
 			// expected to hold exactly that one station.
-			foreach (XML.progs_model progs in (mmm.stations_list[0].station_list[0].scd_list[0].progs_list))
+			foreach (XML.progs_model progs in (model.stations_list[0].station_list[0].scd_list[0].progs_list))
 			{
 				//番組の日付を登録する
 				date = get_DateTime_from_date(progs.date);
