@@ -383,7 +383,7 @@ namespace netRadio
         /// <param name="e">イベントハンドラ引数です。</param>
         private void Form1_Resize(object sender, EventArgs e)
         {
-            listView_Alarm_Resize();
+            exec_Resize();
         }
 
         /// <summary>
@@ -393,13 +393,13 @@ namespace netRadio
         /// <param name="e">イベントハンドラ引数です。</param>
         private void Form1_ResizeEnd(object sender, EventArgs e)
         {
-            listView_Alarm_Resize();
+            exec_Resize();
         }
 
         /// <summary>
         /// プログラムリスト一覧ビューを条件に応じてリサイズします。
         /// </summary>
-        private void listView_Alarm_Resize()
+        private void exec_Resize()
         {
             // A Resize before Load (autoscaling while the form is built) has no sizes to measure
             // from; the panel keeps its own.
