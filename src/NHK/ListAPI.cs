@@ -396,12 +396,10 @@ namespace netRadio.NHK
         public static string get_programList(string erea_key, string service_code, string date_key, string api_key){
             // The area key must exist in _prefectures_dic, or this throws KeyNotFoundException.
             string erea = constants._prefectures_dic[erea_key];
-            string service = service_code;
             // The date goes into the URL path as yyyy-MM-dd, for example 2013-11-04.
             string date = get_DateTime_For_date_key(date_key).ToString("yyyy-MM-dd");
-            string key = api_key;
     
-            string access_url = "http://api.nhk.or.jp/v1/pg/list/" + erea + "/" + service + "/" + date + ".json?key=" + key;
+            string access_url = "http://api.nhk.or.jp/v1/pg/list/" + erea + "/" + service_code + "/" + date + ".json?key=" + api_key;
             return access_server(access_url);
         }
 
@@ -409,13 +407,10 @@ namespace netRadio.NHK
         // http://api.nhk.or.jp/v1/pg/genre/130/e1/9/2013-11-03.json?key=YOUR_API_KEY
         public static string get_programListForGenre(string erea_key, string service_code, string genre_code, string date_key, string api_key){
             string erea = constants._prefectures_dic[erea_key];
-            string service = service_code;
-            string genre = genre_code;
             string date = get_DateTime_For_date_key(date_key).ToString("yyyy-MM-dd");
-            string key = api_key;
     
             // The genre code sits between the service code and the date in the path.
-            string access_url = "http://api.nhk.or.jp/v1/pg/genre/" + erea + "/" + service + "/" + genre + "/" + date + ".json?key=" + key;
+            string access_url = "http://api.nhk.or.jp/v1/pg/genre/" + erea + "/" + service_code + "/" + genre_code + "/" + date + ".json?key=" + api_key;
             return access_server(access_url);
         }
 
@@ -471,11 +466,8 @@ namespace netRadio.NHK
         public static string get_programInfo(string erea_key, string service_code, string id, string api_key) {
 	        // The area key must exist in _prefectures_dic, or this throws KeyNotFoundException.
 	        string erea = constants._prefectures_dic[erea_key];
-	        string service = service_code;
-	        string sid = id;
-	        string key = api_key;
 	
-	        string access_url = "http://api.nhk.or.jp/v1/pg/info/" + erea + "/" + service + "/" + sid + ".json?key=" + key;
+	        string access_url = "http://api.nhk.or.jp/v1/pg/info/" + erea + "/" + service_code + "/" + id + ".json?key=" + api_key;
             LoggerClass.NLogInfo("get_programInfo url=" + access_url.Split('?')[0]);
 	
 	        // There is no catch here, so a WebException propagates to the caller of add_info. The

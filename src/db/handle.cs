@@ -164,8 +164,7 @@ namespace netRadio.db
 
         public static queryCondition get_queryCondition_By_ID(long master_id)
         {
-            queryCondition result = new queryCondition(get_Table_Qdetail_List_By_masterID(master_id));
-            return result;
+            return new queryCondition(get_Table_Qdetail_List_By_masterID(master_id));
         }
 
         private static List<Table_Qdetail> get_Table_Qdetail_List_By_masterID(long master_id)
@@ -279,8 +278,7 @@ namespace netRadio.db
             }
             foreach(Table_Broadcast t in result)
             {
-                Table_Service ss = get_Table_Service_By_ID(t.serv_id);
-                t.serv_info = ss;
+                t.serv_info = get_Table_Service_By_ID(t.serv_id);
             }
             return result;
         }

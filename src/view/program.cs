@@ -477,7 +477,6 @@ namespace netRadio.view
 			// scrolls vertically.
 			float fromY = scroll.Y;
 			float toY = fromY + _span_for_label_Y;
-			float boxH = drawFont_prm_font_horizontal.Height;
 
 			//塗りつぶし
 			g.FillRectangle(this.drawBrush_prm_back_color_horizontal,
@@ -508,7 +507,6 @@ namespace netRadio.view
 			float toX = fromX + _span_for_label_X;
 			float fromY = get_Y_from_Time(hour, 0);
 			float toY = get_Y_from_Time(hour + 1, 0);
-			float boxH = drawFont_prm_font_time.Height;
 
 			//塗りつぶし
 			g.FillRectangle(this.drawBrush_prm_back_color_time,
@@ -655,7 +653,7 @@ namespace netRadio.view
 		{
 			// Y grows 200 pixels per hour below the label row, so 13:30 maps to 25 + 13 * 200 +
 			// 0.5 * 200 = 2725. Hour 24 is accepted and gives the bottom of the 23 o'clock row.
-			return _span_for_label_Y + hour * _span_for_hour + _span_for_hour * ((float)minute / 60.0f);
+			return _span_for_label_Y + hour * _span_for_hour + _span_for_hour * (minute / 60.0f);
 		}
 		#endregion
 	}
