@@ -333,7 +333,7 @@ namespace netRadio
         /// </summary>
         /// <param name="sender">イベントの発信者です。</param>
         /// <param name="e">イベントハンドラ引数です。</param>
-        private void button1_Click(object sender, EventArgs e)
+        private void button_search_Click(object sender, EventArgs e)
         {
 
             // At least one channel is required. Without one there is nothing to query, so the
